@@ -43,7 +43,7 @@ namespace Multifunction_mod.Utils
             input = unitPart;
             // Only W and J are stripped, so "5 kW" keeps a space and a lowercase k, matches no
             // case and returns 5 unscaled.
-            string text = input.Replace(numberPart, "").Replace(".", "").Replace("W", "").Replace("J", "");
+            string text = input.Replace(".", "").Replace("W", "").Replace("J", "");
 
             if (float.TryParse(numberPart, out float num))
             {
