@@ -88,27 +88,27 @@ namespace Multifunction_mod.Utils
         public static string TGMKinttostring(double num, string unit)
         {
             double num2 = num;
-            int num3 = 0;
+            int prefixIndex = 0;
             if (num < 1000.0)
                 return num.ToString() + unit;
             // Uses 999.9 rather than 1000 so 999.95 moves up a prefix instead of formatting as
             // "1,000.00".
             while (num2 >= 999.9)
             {
-                num3++;
+                prefixIndex++;
                 num2 /= 1000.0;
             }
 
             string text = string.Format("{0:N2}", num2);
-            if (num3 == 0)
+            if (prefixIndex == 0)
                 return text + unit;
-            if (num3 == 1)
+            if (prefixIndex == 1)
                 return text + "K" + unit;
-            if (num3 == 2)
+            if (prefixIndex == 2)
                 return text + "M" + unit;
-            if (num3 == 3)
+            if (prefixIndex == 3)
                 return text + "G" + unit;
-            if (num3 == 4)
+            if (prefixIndex == 4)
                 return text + "T" + unit;
 
             // Values at or beyond 1000 T return an empty string.
