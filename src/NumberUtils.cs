@@ -40,10 +40,9 @@ namespace Multifunction_mod.Utils
                 }
             }
 
-            input = unitPart;
             // Only W and J are stripped, so "5 kW" keeps a space and a lowercase k, matches no
             // case and returns 5 unscaled.
-            string text = input.Replace(".", "").Replace("W", "").Replace("J", "");
+            string text = unitPart.Replace(".", "").Replace("W", "").Replace("J", "");
 
             if (float.TryParse(numberPart, out float num))
             {
